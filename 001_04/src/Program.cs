@@ -93,14 +93,14 @@ namespace _04_事件改进
     {
         static void Main(string[] args)
         {
-            Worker p1 = new Worker();
+            Worker peter = new Worker();
             Boss boss = new Boss();
             // Subscription order decides the completed result printed by DoWork.
-            p1.completed += new WorkCompleted(boss.WorkCompleted);
-            p1.started += new WorkStarted(Wife.WorkerStartedWork);
+            peter.completed += new WorkCompleted(boss.WorkCompleted);
+            peter.started += new WorkStarted(Wife.WorkerStartedWork);
 
-            p1.completed += new WorkCompleted(Wife.WorkerCompletedWork);
-            p1.DoWork();
+            peter.completed += new WorkCompleted(Wife.WorkerCompletedWork);
+            peter.DoWork();
             Console.WriteLine("Main:彼得工作完成！");
             Console.ReadKey();
         }
