@@ -41,9 +41,8 @@ namespace _01_紧耦合
             Console.WriteLine("彼得: 工作完成");
             if (boss != null)
             {
-                int bossResult;
                 // The score comes only from WorkCompleted, which currently always returns 2.
-                bossResult = boss.WorkCompleted();
+                int bossResult = boss.WorkCompleted();
                 Console.WriteLine("工人的工作得分＝" + bossResult);
             }
         }
