@@ -31,8 +31,7 @@ namespace _03_委托改进
             // A delegate field with no listeners is null, so each stage checks before invoking.
             if (started != null)
             {
-                Delegate[] tmpDelegates = started.GetInvocationList();
-                foreach (Delegate tmpD in tmpDelegates)
+                foreach (Delegate tmpD in started.GetInvocationList())
                 {
                     WorkStarted tmpStart = (WorkStarted)tmpD;
                     tmpStart();
@@ -41,8 +40,7 @@ namespace _03_委托改进
             Console.WriteLine("彼得说: 工作进行中");
             if (progressing != null)
             {
-                Delegate[] tmpDelegates = progressing.GetInvocationList();
-                foreach (Delegate tmpD in tmpDelegates)
+                foreach (Delegate tmpD in progressing.GetInvocationList())
                 {
                     WorkProgressing tmpProgress = (WorkProgressing)tmpD;
                     tmpProgress();
@@ -53,10 +51,9 @@ namespace _03_委托改进
             {
                 // Each target is called separately, because invoking a multicast delegate directly
                 // keeps only the last return value; this way every listener's score is printed.
-                Delegate[] tmpDelegates = completed.GetInvocationList();
                 // Listeners run in the order they were combined; an exception from one stops the
                 // rest.
-                foreach (Delegate tmpD in tmpDelegates)
+                foreach (Delegate tmpD in completed.GetInvocationList())
                 {
                     WorkCompleted tmpCompleted = (WorkCompleted)tmpD;
                     int tmpScore = tmpCompleted();
